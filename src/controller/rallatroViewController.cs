@@ -1,0 +1,123 @@
+using System;
+using velveRio.model;
+using velveRio.lib;
+using WebKit;
+using System.Windows.Forms;
+using System.Net.NetworkInformation;
+using velveRio.controller.Class;
+
+namespace velveRio.controller
+{
+    /// <summary>
+    /// Manages the open pages: the page objects in sgl.pages_array and their URLs in sgl.pages_url,
+    /// kept at matching indexes.
+    /// </summary>
+    class rallatroViewController
+    {
+        private Singleton sgl = null;
+
+        public rallatroViewController()
+        {
+            sgl = Singleton.Instance;
+            // Old history is pruned before binding, so the last-visited row never comes from
+            // pruned history.
+            DBUtils.deletePre7DaysVisitUrl();
+            DBUtils.bindDataSet();
+        }
+
+        public void loadRallatroSite()
+        {
+        }
+
+        public void loadRallatroPages()
+        {
+            // readSavedPagesFiles is expected to fill pages_url with the saved URLs; pages are
+            // rebuilt only when it succeeds and the list is not empty.
+            if (sgl.pfs.readSavedPagesFiles() && sgl.pages_url.Count > 0)
+            {
+                makeAllPages();
+            }
+
+        }
+
+        /// <summary>
+        /// makePages appends to pages_url, so enumerating that same list with foreach throws once
+        /// the first page is added.
+        /// </summary>
+        private void makeAllPages()
+        {
+            foreach (var v in sgl.pages_url)
+            {
+                makePages(v);
+            }
+        }
+
+        public WebKit.WebKitBrowser makePages(string theUrl)
+        {
+            WebKitBrowser rbrowser;
+            rallatroPages pg = new rallatroPages();
+            pg.theUrl = theUrl;
+            rbrowser = pg.makeWKBrowser();
+            sgl.pages_array.Add(pg);
+            sgl.pages_url.Add(pg.theUrl);
+            // The index equals the page's position just after it is appended. removePages shifts
+            // later items down without updating their stored index.
+            pg.theIndex = sgl.pages_array.Count - 1; ;
+            return rbrowser;
+        }
+
+        public WebKit.WebKitBrowser makePages(WebKit.WebKitBrowser wb)
+        {
+            rallatroPages pg = new rallatroPages();
+            // AbsolutePath holds only the path part of the URL, not its scheme or host.
+            pg.theUrl = wb.Url.AbsolutePath.ToString();
+            
+            wb = pg.makeWKBrowser(wb);
+            
+            sgl.pages_array.Add(pg);
+            sgl.pages_url.Add(pg.theUrl);
+            pg.theIndex = sgl.pages_array.Count - 1; ;
+            return wb;
+        }
+
+        /// <summary>
+        /// Removes the page and its browser but leaves pages_url as it is, so the two lists stop
+        /// matching by index after a removal.
+        /// </summary>
+        public void removePages(int i)
+        {
+            sgl.pages_array[i].theBrowser.Dispose();
+            sgl.pages_array.RemoveAt(i);
+        }
+
+        public void loadPage(int currentPageIndex)
+        {
+            if (sgl.pages_array[currentPageIndex].theUrl == null)
+                return;
+
+            sgl.browser = sgl.pages_array[currentPageIndex].theBrowser;
+        }
+
+        public void navigatePage(int currentPageIndex)
+        {
+            try 
+            {
+                // With no network or the site unreachable, the call returns quietly without
+                // navigating.
+                if (!NetworkInterface.GetIsNetworkAvailable()) return;
+
+                if (sgl.pages_url[currentPageIndex] == null)
+                    return;
+
+                if (WebUtils.IsWebsiteUp(sgl.pages_url[currentPageIndex]))
+                {
+                    sgl.browser.Navigate(sgl.pages_url[currentPageIndex]);
+                }
+            }
+            catch (Exception e) 
+            {
+                throw e;
+            }
+        }
+    }
+}
