@@ -41,12 +41,13 @@ namespace velveRio.controller
         }
 
         /// <summary>
-        /// makePages appends to pages_url, so enumerating that same list with foreach throws once
-        /// the first page is added.
+        /// makePages appends each URL to pages_url again, so the saved URLs are taken out first.
         /// </summary>
         private void makeAllPages()
         {
-            foreach (var v in sgl.pages_url)
+            string[] saved = sgl.pages_url.ToArray();
+            sgl.pages_url.Clear();
+            foreach (var v in saved)
             {
                 makePages(v);
             }
@@ -69,8 +70,7 @@ namespace velveRio.controller
         public WebKit.WebKitBrowser makePages(WebKit.WebKitBrowser wb)
         {
             rallatroPages pg = new rallatroPages();
-            // AbsolutePath holds only the path part of the URL, not its scheme or host.
-            pg.theUrl = wb.Url.AbsolutePath.ToString();
+            pg.theUrl = wb.Url.AbsoluteUri;
             
             wb = pg.makeWKBrowser(wb);
             
@@ -81,13 +81,13 @@ namespace velveRio.controller
         }
 
         /// <summary>
-        /// Removes the page and its browser but leaves pages_url as it is, so the two lists stop
-        /// matching by index after a removal.
+        /// Removes the page, its browser and its URL, so the two lists keep matching by index.
         /// </summary>
         public void removePages(int i)
         {
             sgl.pages_array[i].theBrowser.Dispose();
             sgl.pages_array.RemoveAt(i);
+            sgl.pages_url.RemoveAt(i);
         }
 
         public void loadPage(int currentPageIndex)

@@ -345,8 +345,7 @@ namespace velveRio.lib
             string SQL = "";
             try
             {
-                // When the URL is absent only a notice is shown; execution continues with an empty
-                // SQL string.
+                // When the URL is absent only a notice is shown; an empty SQL string would throw.
                 if (checkValueExist(url, "theUrl", "TB_VISITED_URLS")) // 이경우 키에 정보가 없을 수도 있으므로 체크
                 {
                     SQL = "DELETE FROM TB_VISITED_URLS WHERE theUrl = @url";
@@ -354,6 +353,7 @@ namespace velveRio.lib
                 else
                 {
                     MessageBox.Show(strings.NOTHING_DELETE);
+                    return;
                 }
 
                 sqliteCon = new SQLiteConnection(dbConnectionString);
@@ -511,6 +511,7 @@ namespace velveRio.lib
                 else
                 {
                     MessageBox.Show(strings.NOTHING_DELETE);
+                    return;
                 }
 
                 sqliteCon = new SQLiteConnection(dbConnectionString);

@@ -59,6 +59,9 @@ namespace velveRio.model
             this.modeMobile = true;
             this.useTopMost = false;
             this.useStealth = false;
+            this.pages_url = new List<String>();
+            this.pages_array = new List<rallatroPages>();
+            this.pfs = new rallatroFiles();
         }
 
         /// <summary>
