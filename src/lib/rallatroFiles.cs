@@ -21,8 +21,9 @@ namespace velveRio.lib
                 return false;
             foreach (string line in File.ReadAllLines(sgl.rallatroFilePath))
             {
-                if (line.Trim().Length > 0)
-                    sgl.pages_url.Add(line.Trim());
+                string url = line.Trim();
+                if (url.Length > 0)
+                    sgl.pages_url.Add(url);
             }
             return true;
         }
