@@ -61,7 +61,7 @@ namespace velveRio.Tests
             Assert.Equal(0L, TestUtil.Scalar("SELECT count(*) FROM TB_VISITED_URLS"));
             DBUtils.saveVisitUrl("Third", "http://localhost/three");
             DBUtils.updateVisitUrl("Renamed", "http://localhost/three", 7);
-            Assert.Equal(7L, TestUtil.Scalar("SELECT theVisitedCnt FROM TB_VISITED_URLS WHERE theUrl = '' AND theTitle = 'Renamed'"));
+            Assert.Equal(7L, TestUtil.Scalar("SELECT theVisitedCnt FROM TB_VISITED_URLS WHERE theUrl = 'http://localhost/three' AND theTitle = 'Renamed'"));
             DBUtils.deleteVisitUrl();
             Assert.Equal(0L, TestUtil.Scalar("SELECT count(*) FROM TB_VISITED_URLS"));
         }
@@ -109,9 +109,9 @@ namespace velveRio.Tests
             Assert.Equal("News 2", TestUtil.Scalar("SELECT theTitle FROM TB_BOOKMARK_INFO WHERE theUrl = 'http://localhost/news' AND theOrder = 2"));
             DBUtils.bindDataSet();
             Assert.Contains(DBUtils.BookmarkTable.Rows.Cast<System.Data.DataRow>(), r => (string)r["theUrl"] == "http://localhost/news");
-            DBUtils.updateBookmarkUrl("Cleared", "http://localhost/news", 3);
-            Assert.Equal(3L, TestUtil.Scalar("SELECT theOrder FROM TB_BOOKMARK_INFO WHERE theUrl = '' AND theTitle = 'Cleared'"));
-            DBUtils.deleteBookmarkUrl("");
+            DBUtils.updateBookmarkUrl("Renamed", "http://localhost/news", 3);
+            Assert.Equal(3L, TestUtil.Scalar("SELECT theOrder FROM TB_BOOKMARK_INFO WHERE theUrl = 'http://localhost/news' AND theTitle = 'Renamed'"));
+            DBUtils.deleteBookmarkUrl("http://localhost/news");
             Assert.Equal(0L, TestUtil.Scalar("SELECT count(*) FROM TB_BOOKMARK_INFO"));
             Assert.Equal(strings.NOTHING_DELETE, deleteAbsent(() => DBUtils.deleteBookmarkUrl("http://localhost/absent")));
         }

@@ -67,6 +67,7 @@ namespace velveRio.Tests
                 controller.removePages(0);
                 Assert.Equal(new[] { root + "page?x=1" }, sgl.pages_url);
                 Assert.Same(wb, sgl.pages_array.Single().theBrowser);
+                Assert.Equal(0, sgl.pages_array.Single().theIndex);
             }
         }
 

@@ -61,8 +61,7 @@ namespace velveRio.controller
             rbrowser = pg.makeWKBrowser();
             sgl.pages_array.Add(pg);
             sgl.pages_url.Add(pg.theUrl);
-            // The index equals the page's position just after it is appended. removePages shifts
-            // later items down without updating their stored index.
+            // The index equals the page's position; removePages renumbers the pages after a removal.
             pg.theIndex = sgl.pages_array.Count - 1; ;
             return rbrowser;
         }
@@ -81,13 +80,16 @@ namespace velveRio.controller
         }
 
         /// <summary>
-        /// Removes the page, its browser and its URL, so the two lists keep matching by index.
+        /// Removes the page, its browser and its URL, so the two lists keep matching by index, and
+        /// gives the later pages their new index.
         /// </summary>
         public void removePages(int i)
         {
             sgl.pages_array[i].theBrowser.Dispose();
             sgl.pages_array.RemoveAt(i);
             sgl.pages_url.RemoveAt(i);
+            for (int k = i; k < sgl.pages_array.Count; k++)
+                sgl.pages_array[k].theIndex = k;
         }
 
         public void loadPage(int currentPageIndex)

@@ -96,8 +96,7 @@ namespace velveRio.lib
                 // and the insert or update are separate steps and not one atomic operation.
                 if (checkValueExist(text, "theSearchText", "TB_SEARCH_INFO"))
                 {
-                    // DATETIME('now') stores UTC, while the pruning query compares against local
-                    // time.
+                    // DATETIME('now') stores UTC.
                     SQL = "UPDATE TB_SEARCH_INFO SET theSearchTime = DATETIME('now'), theSearchEngine = @engine, theSearchCnt = theSearchCnt + 1 WHERE theSearchText = @text";
                 }
                 else
@@ -235,11 +234,11 @@ namespace velveRio.lib
             if (cinfo.ToLower() == "ko-kr")
                 m_dbCommand.CommandText = "SELECT strftime('%Y년%m월%d일%w', theVisitTime) as 'theDateGroup',  strftime('%Y-%m-%d', theVisitTime) as 'theDateToken' FROM TB_VISITED_URLS  group by strftime('%Y년%m월%d일%w', theVisitTime) order by theDateGroup desc";
             else if (cinfo.ToLower() == "en-us")
-                m_dbCommand.CommandText = "SELECT strftime('%m-%d-%Y%w', theVisitTime) as 'theDateGroup',  strftime('%Y-%m-%d', theVisitTime) as 'theDateToken' FROM TB_VISITED_URLS  group by strftime('%m-%d-%Y%w', theVisitTime) order by theDateGroup desc";
+                m_dbCommand.CommandText = "SELECT strftime('%m-%d-%Y%w', theVisitTime) as 'theDateGroup',  strftime('%Y-%m-%d', theVisitTime) as 'theDateToken' FROM TB_VISITED_URLS  group by strftime('%m-%d-%Y%w', theVisitTime) order by theDateToken desc";
             else
-                m_dbCommand.CommandText = "SELECT strftime('%m-%d-%Y%w', theVisitTime) as 'theDateGroup',  strftime('%Y-%m-%d', theVisitTime) as 'theDateToken' FROM TB_VISITED_URLS  group by strftime('%m-%d-%Y%w', theVisitTime) order by theDateGroup desc";
-            // Sorting is on the label text; the Korean label starts with the year so it sorts by
-            // date, while the month-first label sorts by month before year.
+                m_dbCommand.CommandText = "SELECT strftime('%m-%d-%Y%w', theVisitTime) as 'theDateGroup',  strftime('%Y-%m-%d', theVisitTime) as 'theDateToken' FROM TB_VISITED_URLS  group by strftime('%m-%d-%Y%w', theVisitTime) order by theDateToken desc";
+            // The Korean label starts with the year so it sorts by date; the month-first label is
+            // sorted by its yyyy-mm-dd token instead.
             m_visitedUrlAdapter = new SQLiteDataAdapter(m_dbCommand);
             new SQLiteCommandBuilder(m_visitedUrlAdapter);
             VisitedUrlTable.Clear();
@@ -402,15 +401,14 @@ namespace velveRio.lib
         }
 
         /// <summary>
-        /// The cutoff is nine days before the current local time even though the name says seven.
-        /// Visit times are written in UTC, so the boundary can shift by the UTC offset.
+        /// The cutoff is seven days before now, in UTC as the visit times are written.
         /// </summary>
         public static void deletePre7DaysVisitUrl()
         {
             string SQL = "";
             try
             {
-                SQL = "DELETE FROM TB_VISITED_URLS WHERE theVisitTIme < DATETIME('now', 'localtime', '-9 days')";
+                SQL = "DELETE FROM TB_VISITED_URLS WHERE theVisitTIme < DATETIME('now', '-7 days')";
 
                 sqliteCon = new SQLiteConnection(dbConnectionString);
                 sqliteCon.Open();
@@ -465,8 +463,7 @@ namespace velveRio.lib
 
         /// <summary>
         /// visitcnt is an int concatenated into the SQL, so only a number can reach the statement
-        /// text. The matching row's URL is overwritten with an empty string; because theUrl is the
-        /// primary key, a second such update fails while one emptied row exists.
+        /// text. The row keeps its URL, the primary key.
         /// </summary>
         public static void updateVisitUrl(String title, String url, int visitcnt)
         {
@@ -475,7 +472,7 @@ namespace velveRio.lib
             {
                 string SQL = "UPDATE TB_VISITED_URLS SET theVisitTime = DATETIME('now')," +
                     "theTitle = @title," +
-                    "theUrl = ''," +
+                    "theUrl = @url," +
                     "theVisitedCnt = " + visitcnt + "" +
                     " WHERE theUrl = @url";
 
@@ -569,8 +566,7 @@ namespace velveRio.lib
         }
 
         /// <summary>
-        /// Like updateVisitUrl, this clears theUrl on the matched row, and the primary key allows
-        /// only one row with an empty URL.
+        /// Like updateVisitUrl, the matched row keeps its URL, the primary key.
         /// </summary>
         public static void updateBookmarkUrl(string title, string url, int order)
         {
@@ -579,7 +575,7 @@ namespace velveRio.lib
             {
                 string SQL = "UPDATE TB_BOOKMARK_INFO SET theBookmarkTime = DATETIME('now')," +
                     "theTitle = @title," +
-                    "theUrl = ''," +
+                    "theUrl = @url," +
                     "theOrder = " + order +
                     " WHERE theUrl = @url";
 

@@ -10,16 +10,20 @@ namespace velveRio.lib
         /// </summary>
         public static void show(IWin32Window owner, string message, string title)
         {
-            rallatroNotify rallatroNotify = new rallatroNotify(message, title);
-            rallatroNotify.ShowDialog(owner);
+            using (rallatroNotify rallatroNotify = new rallatroNotify(message, title))
+            {
+                rallatroNotify.ShowDialog(owner);
+            }
         }
         /// <summary>
         /// Returns the warning dialog's result so the caller can act on the user's choice.
         /// </summary>
         public static DialogResult showDialog(IWin32Window owner, string message, string title)
         {
-            rallatroWarning rallatroWarning = new rallatroWarning(message, title);
-            return rallatroWarning.ShowDialog(owner);
+            using (rallatroWarning rallatroWarning = new rallatroWarning(message, title))
+            {
+                return rallatroWarning.ShowDialog(owner);
+            }
         }
     }
 }
