@@ -62,7 +62,7 @@ namespace velveRio.controller
             sgl.pages_array.Add(pg);
             sgl.pages_url.Add(pg.theUrl);
             // The index equals the page's position; removePages renumbers the pages after a removal.
-            pg.theIndex = sgl.pages_array.Count - 1; ;
+            pg.theIndex = sgl.pages_array.Count - 1;
             return rbrowser;
         }
 
@@ -75,7 +75,7 @@ namespace velveRio.controller
             
             sgl.pages_array.Add(pg);
             sgl.pages_url.Add(pg.theUrl);
-            pg.theIndex = sgl.pages_array.Count - 1; ;
+            pg.theIndex = sgl.pages_array.Count - 1;
             return wb;
         }
 
