@@ -33,14 +33,14 @@ namespace velveRio.lib
         /// <summary>
         /// Writes every preference and saves at once, so the values persist for the next run.
         /// </summary>
-        public static void setRallatroEnvironment(int theEngine, bool useJavascript, bool usePopup, bool useCookie, int theRefreshRate, bool modeMobie, bool useTopMost, bool useStealth)
+        public static void setRallatroEnvironment(int theEngine, bool useJavascript, bool usePopup, bool useCookie, int theRefreshRate, bool modeMobile, bool useTopMost, bool useStealth)
         {
             Properties.Settings.Default.theEngine = theEngine;
             Properties.Settings.Default.useJavascript = useJavascript;
             Properties.Settings.Default.usePopup = usePopup;
             Properties.Settings.Default.useCookie = useCookie;
             Properties.Settings.Default.theRefreshRate = theRefreshRate;
-            Properties.Settings.Default.modeMobile = modeMobie;
+            Properties.Settings.Default.modeMobile = modeMobile;
             Properties.Settings.Default.useTopMost = useTopMost;
             Properties.Settings.Default.useStealth = useStealth;
             Properties.Settings.Default.Save();
@@ -50,13 +50,13 @@ namespace velveRio.lib
         /// Reads the saved preferences back into the caller's variables through ref parameters.
         /// </summary>
         public static void getRallatroEnvironment(ref int theEngine, ref bool useJavascript, ref bool usePopup, ref bool useCookie,
-                                                                    ref int theResreshRate, ref bool modeMobile, ref bool useTopMost, ref bool useStealth)
+                                                                    ref int theRefreshRate, ref bool modeMobile, ref bool useTopMost, ref bool useStealth)
         {
             theEngine = Properties.Settings.Default.theEngine;
             useJavascript = Properties.Settings.Default.useJavascript;
             usePopup = Properties.Settings.Default.usePopup;
             useCookie = Properties.Settings.Default.useCookie;
-            theResreshRate = Properties.Settings.Default.theRefreshRate;
+            theRefreshRate = Properties.Settings.Default.theRefreshRate;
             modeMobile = Properties.Settings.Default.modeMobile;
             useTopMost = Properties.Settings.Default.useTopMost;
             useStealth = Properties.Settings.Default.useStealth;
