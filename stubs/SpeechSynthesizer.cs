@@ -170,11 +170,3 @@ namespace Microsoft.Speech.Synthesis
         }
     }
 }
-
-namespace Microsoft.Speech.Recognition
-{
-    // The view imports this namespace but calls nothing in it.
-    internal class Recognizer
-    {
-    }
-}

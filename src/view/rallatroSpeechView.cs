@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.Speech.Synthesis;
-using Microsoft.Speech.Recognition;
 using velveRio.model;
 using velveRio.lib;
 using System.Globalization;
