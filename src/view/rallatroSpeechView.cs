@@ -69,7 +69,7 @@ namespace velveRio.view
             rb_tts.SelectionLength = 1; //액센트 표시를 위함. 안 하면 커서깜빡이만 됨.
 
             // The last spoken position is below Length, so progress normally stays under 100.
-            double percent = (double)i / (double)rb_tts.Text.Length;
+            double percent = (double)i / rb_tts.Text.Length;
             tb_speech.Value = (int)(percent * 100);
             la_tts_percent.Text = tb_speech.Value.ToString();
         }
@@ -105,9 +105,6 @@ namespace velveRio.view
         private void tb_speech_Scroll(object sender, EventArgs e)
         {
             int percent = tb_speech.Value;
-            double dtmp = percent/100;
-            double rst = rb_tts.Text.Length * dtmp;
-            
             la_tts_percent.Text = percent.ToString();
             
         }
