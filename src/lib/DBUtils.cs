@@ -473,7 +473,7 @@ namespace velveRio.lib
                 string SQL = "UPDATE TB_VISITED_URLS SET theVisitTime = DATETIME('now')," +
                     "theTitle = @title," +
                     "theUrl = @url," +
-                    "theVisitedCnt = " + visitcnt + "" +
+                    "theVisitedCnt = " + visitcnt +
                     " WHERE theUrl = @url";
 
                 sqliteCon = new SQLiteConnection(dbConnectionString);
